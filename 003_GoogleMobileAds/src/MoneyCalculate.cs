@@ -1,0 +1,69 @@
+using UnityEngine;
+public class MoneyCalculate{
+
+	// Use this for initialization
+	public MoneyCalculate () {
+	
+	}
+	/// <summary>
+	/// Pays out only when the lid opens; each winning stake is returned plus a multiple, so a
+	/// single number pays five times its stake and an adjacent pair pays three times, e.g. 10 on
+	/// number 3 gives 50.
+	/// </summary>
+	public static void calculate(bool isOpen){
+		float i = 0,q = 0,x = 0,y = 0,z = 0,ad = 0,ae = 0, af = 0, ag = 0;
+
+		if (isOpen) {
+			if(RotateApong.resul == 1){
+				i = ElderoPopup.number1;
+				// Result 1 and 6 have no pair stake because pairs only cover 2-3, 3-4 and 4-5.
+				MoneyTransaction.totalMoney += (ElderoPopup.number1 * 4)+i;
+			}else if(RotateApong.resul == 2){
+				q = ElderoPopup.number2;
+				ae = ElderoPopup.number23;
+				MoneyTransaction.totalMoney += (ElderoPopup.number2 * 4)+q;
+				MoneyTransaction.totalMoney += (ElderoPopup.number23 * 2)+ae;
+			}else if(RotateApong.resul == 3){
+				x = ElderoPopup.number3;
+				ae = ElderoPopup.number23;
+				af = ElderoPopup.number34;
+				MoneyTransaction.totalMoney += (ElderoPopup.number3 * 4)+x;
+				MoneyTransaction.totalMoney += (ElderoPopup.number23 * 2)+ae;
+				MoneyTransaction.totalMoney += (ElderoPopup.number34 * 2)+af;
+			}else if(RotateApong.resul == 4){
+				y = ElderoPopup.number4;
+				af = ElderoPopup.number34;
+				ag = ElderoPopup.number45;
+				MoneyTransaction.totalMoney += (ElderoPopup.number4 * 4)+y;
+				MoneyTransaction.totalMoney += (ElderoPopup.number34 * 2)+af;
+				MoneyTransaction.totalMoney += (ElderoPopup.number45 * 2)+ag;
+			}else if(RotateApong.resul == 5){
+				z = ElderoPopup.number5;
+				ag = ElderoPopup.number45;
+				MoneyTransaction.totalMoney += (ElderoPopup.number5 * 4)+z;
+				MoneyTransaction.totalMoney += (ElderoPopup.number45 * 2)+ag;
+			}else if(RotateApong.resul == 6){
+				ad = ElderoPopup.number6;
+				MoneyTransaction.totalMoney += (ElderoPopup.number6 * 4)+ad;
+			}
+		}
+
+	}
+
+	/// <summary>
+	/// Must run after calculate in the same click, or the stakes are cleared before they are paid.
+	/// </summary>
+	public static void resetElderoMoney(bool isopen){
+		if (isopen) {
+			ElderoPopup.number1 = 0;
+			ElderoPopup.number2 = 0;
+			ElderoPopup.number3 = 0;
+			ElderoPopup.number4 = 0;
+			ElderoPopup.number5 = 0;
+			ElderoPopup.number6 = 0;
+			ElderoPopup.number23 = 0;
+			ElderoPopup.number34 = 0;
+			ElderoPopup.number45 = 0;
+		}
+	}
+}
