@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class MenuOption : MonoBehaviour
 {
+	public int count;
+
 	public virtual void Start ()
 	{
 		Time.timeScale = 0;
