@@ -129,6 +129,16 @@ public class JobTests
 	}
 
 	[Fact]
+	public void BackKeyClosesTheGameOnAndroidOnly()
+	{
+		Board.Start().Run("button Contineu Game", "key Escape");
+		Assert.False(Application.quitting);
+		Assert.Contains("window \"Menu\"", GUI.drawn);
+		Board.Start("--platform", "Android").Run("key Escape");
+		Assert.True(Application.quitting);
+	}
+
+	[Fact]
 	public void ClickTestIsPlacedAndSaysHello()
 	{
 		Player player = Board.Start();

@@ -8,9 +8,10 @@ public class CloseGame : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The Escape key is the Android back button. The branch currently does nothing.
+		// The Escape key is the Android back button.
 		if(Input.GetKey (KeyCode.Escape) && (Application.platform == RuntimePlatform.Android) )
 		{
+			Application.Quit();
 		}
 	}
 }
