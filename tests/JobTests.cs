@@ -92,6 +92,20 @@ public class JobTests
 	}
 
 	[Fact]
+	public void PendingStakesAreCancelledOrConfirmedAndPaid()
+	{
+		Player player = Board.Start("--popup", "ElderoPopupCopy");
+		player.Run("button Contineu Game", "click Number3", "button +", "button +", "button Cancel");
+		Assert.Equal("10000", Text());
+		player.Run("click Number3", "button +", "button OK", "click Number3", "button +", "button OK");
+		Assert.Equal("9000", Text());
+		Assert.Equal(1000, ElderoPopupCopy.number3);
+		RotateApong.resul = 3;
+		player.Run("click Lid");
+		Assert.Equal("14000", Board.Money());
+	}
+
+	[Fact]
 	public void DieChargesSpinsAndSettlesOnTheResult()
 	{
 		Player player = Board.Start();

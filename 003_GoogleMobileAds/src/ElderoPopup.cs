@@ -7,8 +7,8 @@ using UnityEngine;
 public class ElderoPopup : MonoBehaviour {
 	
 	/// <summary>
-	/// These statics are separate from ElderoPopupCopy's fields of the same names. The two classes
-	/// share no stake state.
+	/// ElderoPopupCopy's clickedObject and confirmed stakes stand for these statics, so the two
+	/// classes share one stake state.
 	/// </summary>
 	public static int clickedObject = 0;
 	public static bool isshowpop = false;

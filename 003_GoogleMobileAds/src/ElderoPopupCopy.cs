@@ -9,21 +9,21 @@ public class ElderoPopupCopy : MonoBehaviour {
 	/// <summary>
 	/// Which spot's popup is drawn: 1 to 6. Any other value draws an empty window.
 	/// </summary>
-	public static int clickedObject = 0;
+	public static int clickedObject { get { return ElderoPopup.clickedObject; } set { ElderoPopup.clickedObject = value; } }
 	public static bool isshowpop = false;
 	/// <summary>
 	/// Confirmed stakes per spot. A two-digit suffix names a pair of neighbouring spots, such as 23
-	/// for spots 2 and 3.
+	/// for spots 2 and 3. They stand for ElderoPopup's, which MoneyCalculate pays and clears.
 	/// </summary>
-	public static int number1 = 0;
-	public static int number2 = 0;
-	public static int number3 = 0;
-	public static int number4 = 0;
-	public static int number5 = 0;
-	public static int number6 = 0;
-	public static int number23 = 0;
-	public static int number34 = 0;
-	public static int number45 = 0;
+	public static int number1 { get { return ElderoPopup.number1; } set { ElderoPopup.number1 = value; } }
+	public static int number2 { get { return ElderoPopup.number2; } set { ElderoPopup.number2 = value; } }
+	public static int number3 { get { return ElderoPopup.number3; } set { ElderoPopup.number3 = value; } }
+	public static int number4 { get { return ElderoPopup.number4; } set { ElderoPopup.number4 = value; } }
+	public static int number5 { get { return ElderoPopup.number5; } set { ElderoPopup.number5 = value; } }
+	public static int number6 { get { return ElderoPopup.number6; } set { ElderoPopup.number6 = value; } }
+	public static int number23 { get { return ElderoPopup.number23; } set { ElderoPopup.number23 = value; } }
+	public static int number34 { get { return ElderoPopup.number34; } set { ElderoPopup.number34 = value; } }
+	public static int number45 { get { return ElderoPopup.number45; } set { ElderoPopup.number45 = value; } }
 	
 	/// <summary>
 	/// Pending stakes. They are already taken out of totalMoney, so Cancel must add them back to
@@ -128,9 +128,9 @@ void DoMyWindow (int windowID) {
 			setMoneyLabel();
          }
 		if (GUI.Button (new Rect (85,65,75,30), "OK")){
-			// OK assigns the pending amount to the confirmed stake instead of adding to it. It
-			// then clears the pending amount without touching totalMoney.
-			number1 = moneytemp1;
+			// OK adds the pending amount to the confirmed stake. It then clears the pending
+			// amount without touching totalMoney.
+			number1 += moneytemp1;
 			moneytemp1=0;
           isshowpop = false;
 			setMoneyLabel();
@@ -193,8 +193,8 @@ void DoMyWindow (int windowID) {
 			setMoneyLabel();
          }
 		if (GUI.Button (new Rect (85,100,75,30), "OK")){
-			number2 = moneytemp2;
-			number23 = moneytemp23;
+			number2 += moneytemp2;
+			number23 += moneytemp23;
 			moneytemp2=0;
 			moneytemp23=0;
           isshowpop = false;
@@ -277,11 +277,11 @@ void DoMyWindow (int windowID) {
 			setMoneyLabel();
          }
 		if (GUI.Button (new Rect (85,135,75,30), "OK")){
-			// Confirms the single stake and both pair stakes together, overwriting pair values set
+			// Confirms the single stake and both pair stakes together, adding to pair values set
 			// from the neighbouring popups.
-			number3 = moneytemp3;
-			number23 = moneytemp23;
-			number34 = moneytemp34;
+			number3 += moneytemp3;
+			number23 += moneytemp23;
+			number34 += moneytemp34;
 			moneytemp3=0;
 			moneytemp23=0;			
 			moneytemp34=0;
@@ -365,9 +365,9 @@ void DoMyWindow (int windowID) {
 			setMoneyLabel();
          }
 		if (GUI.Button (new Rect (85,135,75,30), "OK")){
-			number4 = moneytemp4;
-			number34 = moneytemp34;
-			number45 = moneytemp45;
+			number4 += moneytemp4;
+			number34 += moneytemp34;
+			number45 += moneytemp45;
 			moneytemp4=0;
 			moneytemp34=0;			
 			moneytemp45=0;
@@ -429,8 +429,8 @@ void DoMyWindow (int windowID) {
 			setMoneyLabel();
          }
 		if (GUI.Button (new Rect (85,100,75,30), "OK")){
-			number5 = moneytemp5;
-			number45 = moneytemp45;
+			number5 += moneytemp5;
+			number45 += moneytemp45;
 			moneytemp5=0;
 			moneytemp45=0;
           isshowpop = false;
@@ -468,7 +468,7 @@ void DoMyWindow (int windowID) {
 			setMoneyLabel();
          }
 		if (GUI.Button (new Rect (85,65,75,30), "OK")){
-			number6 = moneytemp6;
+			number6 += moneytemp6;
 			moneytemp6=0;
           isshowpop = false;
 			setMoneyLabel();
