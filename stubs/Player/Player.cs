@@ -62,9 +62,10 @@ public class Player
 		switch (words[0])
 		{
 			case "click":
-				Find(arg).SendMessage("OnMouseDown");
+				GameObject clicked = Find(arg);
+				clicked.SendMessage("OnMouseDown");
 				Engine.Frame();
-				Find(arg).SendMessage("OnMouseUp");
+				clicked.SendMessage("OnMouseUp");
 				break;
 			case "press": Find(arg).SendMessage("OnMouseDown"); break;
 			case "release": Find(arg).SendMessage("OnMouseUp"); break;
