@@ -100,9 +100,11 @@ public class JobTests
 		player.Run("click Number3", "button +", "button OK", "click Number3", "button +", "button OK");
 		Assert.Equal("9000", Text());
 		Assert.Equal(1000, ElderoPopupCopy.number3);
+		player.Run("click Number2", "button + 2", "button OK", "click Number3", "button OK");
+		Assert.Equal(500, ElderoPopupCopy.number23);
 		RotateApong.resul = 3;
 		player.Run("click Lid");
-		Assert.Equal("14000", Board.Money());
+		Assert.Equal("15000", Board.Money());
 	}
 
 	[Fact]

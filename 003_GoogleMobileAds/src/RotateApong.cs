@@ -4,7 +4,7 @@ public class RotateApong : MonoBehaviour {
 	private static float rotatSpeadX;
 	private static float rotatSpeadZ;
 	static float rotatSpeedY = 1000;
-	private Quaternion q = new Quaternion();
+	private Quaternion q = Quaternion.identity;
 	private  static float countDown ;
 	public static int resul;
 	static bool isMouseDown;
@@ -75,6 +75,7 @@ public class RotateApong : MonoBehaviour {
 	void OnMouseDown( ){
 		transform.rotation = q;
 		rotatSpeadX = 0.0f;
+		rotatSpeedY = 1000;
 		rotatSpeadZ = 0.0f;
 		increasXZ = 0;
 		status = 0;
