@@ -1,19 +1,19 @@
 using UnityEngine;
 
 public class RotateApong : MonoBehaviour {
-	private static float rotatSpeadX;
-	private static float rotatSpeadZ;
+	private static float rotatSpeedX;
+	private static float rotatSpeedZ;
 	static float rotatSpeedY = 1000;
 	private Quaternion q = Quaternion.identity;
 	private  static float countDown ;
-	public static int resul;
+	public static int result;
 	static bool isMouseDown;
 	static bool isMouseUp;
 	private GameObject res1;
 	private int start = 1;
 	private int end = 7;
 	private int status;
-	private float increasXZ;
+	private float increaseXZ;
 	private bool isplayed = true;
 	public AudioClip apongFalldown;
 	public float vSliderValue;
@@ -33,7 +33,7 @@ public class RotateApong : MonoBehaviour {
 			}else{
 				countDown = 100;
 			}
-			vSliderValue =(float) countDown ;
+			vSliderValue = countDown;
 			
 		}
 		if (isMouseUp == true) {				
@@ -41,11 +41,11 @@ public class RotateApong : MonoBehaviour {
 			// Between 5 and 15 the spin wobbles on X and Z before settling.
 			if(countDown >= 5 && countDown <=15){
 				//For Easing to stop
-				beforFallDownAndStop();
+				beforeFallDownAndStop();
 			}else if (countDown <= 2){
 				// Below 2 the final pose for the result is applied every frame until the charge
 				// reaches zero.
-				resultApong(resul);
+				resultApong(result);
 			}
 			
 			if( countDown > 0){
@@ -59,7 +59,7 @@ public class RotateApong : MonoBehaviour {
 			}
 			
 			RotateKon ();
-			vSliderValue = (float) countDown;
+			vSliderValue = countDown;
 			
 		}
 	}
@@ -70,21 +70,21 @@ public class RotateApong : MonoBehaviour {
 
 		// The same fields hold spin speeds while spinning and the result pose in resultApong, so
 		// the result is applied through Rotate.
-		transform.Rotate ( new Vector3(rotatSpeadX ,rotatSpeedY, rotatSpeadZ));
+		transform.Rotate ( new Vector3(rotatSpeedX ,rotatSpeedY, rotatSpeedZ));
 	}
 	void OnMouseDown( ){
 		transform.rotation = q;
-		rotatSpeadX = 0.0f;
+		rotatSpeedX = 0.0f;
 		rotatSpeedY = 1000;
-		rotatSpeadZ = 0.0f;
-		increasXZ = 0;
+		rotatSpeedZ = 0.0f;
+		increaseXZ = 0;
 		status = 0;
 		isMouseDown = true;
 		isMouseUp = false;
 		 // The result is drawn on press, before the spin: Random.Range with int bounds excludes
 		 // the upper one, giving 1 to 6.
-		 resul = Random.Range(start,end);
-		Debug.Log("Result: "+resul);
+		 result = Random.Range(start,end);
+		Debug.Log("Result: "+result);
 		isplayed = true;
 	}
 	
@@ -99,9 +99,9 @@ public class RotateApong : MonoBehaviour {
 		vSliderValue = GUI.VerticalSlider (new Rect (5, 5, 70, 100), vSliderValue, 100.0F, 0.0F);
 		GUI.Label (new Rect (6, 105, 50, 90),Mathf.Floor(countDown).ToString());
 	}
-	void beforFallDownAndStop(){
+	void beforeFallDownAndStop(){
 		if (countDown < 15) {
-			increasXZ += 0.1F;
+			increaseXZ += 0.1F;
 			
 			// status cycles 1, 2, 0, so X and Z increments alternate with one frame between them.
 			if (status < 2) {
@@ -111,9 +111,9 @@ public class RotateApong : MonoBehaviour {
 			}
 			
 			if (status == 0) {
-				rotatSpeadX = increasXZ;			
+				rotatSpeedX = increaseXZ;			
 			} else if (status == 2) {
-				rotatSpeadZ = increasXZ;
+				rotatSpeedZ = increaseXZ;
 			}
 			// isplayed keeps the fall sound to once per spin.
 			if((int)countDown < 10 && isplayed){
@@ -131,29 +131,29 @@ public class RotateApong : MonoBehaviour {
 		// face pose.
 		transform.rotation = q;
 		if (res == 1) {
-			rotatSpeadX = 296.992f;
+			rotatSpeedX = 296.992f;
 			rotatSpeedY = 188.8f;
-			rotatSpeadZ = 269.3391f;
+			rotatSpeedZ = 269.3391f;
 		} else if (res == 2) {
-			rotatSpeadX = 0.8873504f;
+			rotatSpeedX = 0.8873504f;
 			rotatSpeedY = 236.9f;
-			rotatSpeadZ = 269.7001f;
+			rotatSpeedZ = 269.7001f;
 		} else if (res == 3) {
-			rotatSpeadX = 63.46091f;
+			rotatSpeedX = 63.46091f;
 			rotatSpeedY = 272.7f;
-			rotatSpeadZ = 269.3287f;
+			rotatSpeedZ = 269.3287f;
 		} else if (res == 4) {
-			rotatSpeadX = 63.54173f;
+			rotatSpeedX = 63.54173f;
 			rotatSpeedY = 340.6621f;
-			rotatSpeadZ = 76.83308f;
+			rotatSpeedZ = 76.83308f;
 		} else if (res == 5) {
-			rotatSpeadX = 351.6953f;
+			rotatSpeedX = 351.6953f;
 			rotatSpeedY = 286.8f;
-			rotatSpeadZ = 90.30314f;
+			rotatSpeedZ = 90.30314f;
 		} else if (res == 6) {
-			rotatSpeadX = 303.8943f;
+			rotatSpeedX = 303.8943f;
 			rotatSpeedY = 326F;
-			rotatSpeadZ = 90.53822f;
+			rotatSpeedZ = 90.53822f;
 		}
 		
 	}

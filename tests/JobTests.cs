@@ -18,7 +18,7 @@ public class JobTests
 	{
 		Player player = Board.Start();
 		Assert.Equal("10000", Text());
-		RotateApong.resul = 2;
+		RotateApong.result = 2;
 		player.Run("button Contineu Game", "click Number1", "button +", "button OK", "click Lid");
 		Assert.Equal("9500", Board.Money());
 
@@ -102,7 +102,7 @@ public class JobTests
 		Assert.Equal(1000, ElderoPopupCopy.number3);
 		player.Run("click Number2", "button + 2", "button OK", "click Number3", "button OK");
 		Assert.Equal(500, ElderoPopupCopy.number23);
-		RotateApong.resul = 3;
+		RotateApong.result = 3;
 		player.Run("click Lid");
 		Assert.Equal("15000", Board.Money());
 	}
@@ -112,9 +112,9 @@ public class JobTests
 	{
 		Player player = Board.Start();
 		player.Run("press Die", "frames 29");
-		Assert.InRange(RotateApong.resul, 1, 6);
+		Assert.InRange(RotateApong.result, 1, 6);
 		Assert.Contains("label \"21\"", GUI.drawn);
-		RotateApong.resul = 3;
+		RotateApong.result = 3;
 		player.Run("release Die", "frames 300");
 		Assert.Equal(2, Board.output.ToString().Split("sound apongFalldown").Length);
 		Assert.Contains("slider 0", GUI.drawn);
@@ -127,7 +127,7 @@ public class JobTests
 	{
 		Player player = Board.Start();
 		player.Run("button Contineu Game", "click Number4", "button + 2", "button + 3", "button OK");
-		RotateApong.resul = 3;
+		RotateApong.result = 3;
 		player.Run("click Lid");
 		Assert.Equal("10500", Text());
 		Assert.Equal("10500", Board.Money());
@@ -183,7 +183,7 @@ public class JobTests
 		ElderoPopup.number34 = 2000;
 		ElderoPopup.number45 = 4000;
 		MoneyTransaction.totalMoney = 0;
-		RotateApong.resul = result;
+		RotateApong.result = result;
 		MoneyCalculate.calculate(true);
 		Assert.Equal(paid, MoneyTransaction.totalMoney);
 	}
