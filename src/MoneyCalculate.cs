@@ -11,40 +11,26 @@ public class MoneyCalculate{
 	/// number 3 gives 50.
 	/// </summary>
 	public static void calculate(bool isOpen){
-		float i = 0,q = 0,x = 0,y = 0,z = 0,ad = 0,ae = 0, af = 0, ag = 0;
-
 		if (isOpen) {
 			if(RotateApong.result == 1){
-				i = ElderoPopup.number1;
 				// Result 1 and 6 have no pair stake because pairs only cover 2-3, 3-4 and 4-5.
-				MoneyTransaction.totalMoney += (ElderoPopup.number1 * 4)+i;
+				MoneyTransaction.totalMoney += (ElderoPopup.number1 * 4)+ElderoPopup.number1;
 			}else if(RotateApong.result == 2){
-				q = ElderoPopup.number2;
-				ae = ElderoPopup.number23;
-				MoneyTransaction.totalMoney += (ElderoPopup.number2 * 4)+q;
-				MoneyTransaction.totalMoney += (ElderoPopup.number23 * 2)+ae;
+				MoneyTransaction.totalMoney += (ElderoPopup.number2 * 4)+ElderoPopup.number2;
+				MoneyTransaction.totalMoney += (ElderoPopup.number23 * 2)+ElderoPopup.number23;
 			}else if(RotateApong.result == 3){
-				x = ElderoPopup.number3;
-				ae = ElderoPopup.number23;
-				af = ElderoPopup.number34;
-				MoneyTransaction.totalMoney += (ElderoPopup.number3 * 4)+x;
-				MoneyTransaction.totalMoney += (ElderoPopup.number23 * 2)+ae;
-				MoneyTransaction.totalMoney += (ElderoPopup.number34 * 2)+af;
+				MoneyTransaction.totalMoney += (ElderoPopup.number3 * 4)+ElderoPopup.number3;
+				MoneyTransaction.totalMoney += (ElderoPopup.number23 * 2)+ElderoPopup.number23;
+				MoneyTransaction.totalMoney += (ElderoPopup.number34 * 2)+ElderoPopup.number34;
 			}else if(RotateApong.result == 4){
-				y = ElderoPopup.number4;
-				af = ElderoPopup.number34;
-				ag = ElderoPopup.number45;
-				MoneyTransaction.totalMoney += (ElderoPopup.number4 * 4)+y;
-				MoneyTransaction.totalMoney += (ElderoPopup.number34 * 2)+af;
-				MoneyTransaction.totalMoney += (ElderoPopup.number45 * 2)+ag;
+				MoneyTransaction.totalMoney += (ElderoPopup.number4 * 4)+ElderoPopup.number4;
+				MoneyTransaction.totalMoney += (ElderoPopup.number34 * 2)+ElderoPopup.number34;
+				MoneyTransaction.totalMoney += (ElderoPopup.number45 * 2)+ElderoPopup.number45;
 			}else if(RotateApong.result == 5){
-				z = ElderoPopup.number5;
-				ag = ElderoPopup.number45;
-				MoneyTransaction.totalMoney += (ElderoPopup.number5 * 4)+z;
-				MoneyTransaction.totalMoney += (ElderoPopup.number45 * 2)+ag;
+				MoneyTransaction.totalMoney += (ElderoPopup.number5 * 4)+ElderoPopup.number5;
+				MoneyTransaction.totalMoney += (ElderoPopup.number45 * 2)+ElderoPopup.number45;
 			}else if(RotateApong.result == 6){
-				ad = ElderoPopup.number6;
-				MoneyTransaction.totalMoney += (ElderoPopup.number6 * 4)+ad;
+				MoneyTransaction.totalMoney += (ElderoPopup.number6 * 4)+ElderoPopup.number6;
 			}
 		}
 
