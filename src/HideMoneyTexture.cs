@@ -25,9 +25,9 @@ public class HideMoneyTexture : MonoBehaviour {
 	/// call.
 	/// </summary>
 	private void hideMoney() {
-		var svMat =GUITexture.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
+		var textures =GUITexture.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
 		
-		foreach (GUITexture texture in svMat) {
+		foreach (GUITexture texture in textures) {
 			Debug.Log("Texture : "+ texture.name);
 			if(texture.name=="1000R")
 			{	
@@ -40,9 +40,9 @@ public class HideMoneyTexture : MonoBehaviour {
 	/// Mirror of hideMoney that re-enables the "1000R" textures.
 	/// </summary>
 	private void showMoney() {
-		var svMat =GUITexture.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
+		var textures =GUITexture.FindObjectsOfType(typeof(GUITexture)) as GUITexture[];
 		
-		foreach (GUITexture texture in svMat) {
+		foreach (GUITexture texture in textures) {
 			Debug.Log("Texture : "+ texture.name);
 			if(texture.name=="1000R")
 			{	

@@ -41,16 +41,16 @@ public class MoneyTransaction : MonoBehaviour {
 			// A missing file throws FileNotFoundException, an IOException, so the catch below
 			// falls back to the default 10000.
 			StreamReader theReader = new StreamReader(path);
-			string prolev = theReader.ReadLine();
+			string firstLine = theReader.ReadLine();
 			// An empty file or a blank first line also resets the balance to 10000.
-			if(string.IsNullOrEmpty(prolev))
+			if(string.IsNullOrEmpty(firstLine))
 			{
 				totalMoney = 10000;
 				
 			}
 			else
 			{
-				totalMoney = float.Parse(prolev);
+				totalMoney = float.Parse(firstLine);
 			}
 			theReader.Close();
 			moneydisplay.text = totalMoney.ToString();
@@ -67,9 +67,9 @@ public class MoneyTransaction : MonoBehaviour {
 		{
 			string path = Application.persistentDataPath+"/money.txt";
 			// Overwrites the whole file with one line, the single line LoadMoney reads back.
-			StreamWriter moneywritter = new StreamWriter(path);
-			moneywritter.WriteLine(totalMoney);
-			moneywritter.Close();
+			StreamWriter moneyWriter = new StreamWriter(path);
+			moneyWriter.WriteLine(totalMoney);
+			moneyWriter.Close();
 			
 		}
 	}

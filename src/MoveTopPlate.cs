@@ -12,7 +12,7 @@ public class MoveTopPlate : MonoBehaviour {
 	public bool isopened;
 	public AudioClip myClip;
 	private float sx,sy,sz,ex,ey,ez;
-	private int couter;
+	private int clickCount;
 	// Use this for initialization
 	void Start () {
 	
@@ -37,9 +37,9 @@ public class MoveTopPlate : MonoBehaviour {
 								x = 0;
 								y = 0;
 								z = 0;
-								// couter above 1 means the end pose was captured on the second
+								// clickCount above 1 means the end pose was captured on the second
 								// click, so the lid snaps there to undo drift.
-								if(couter > 1){
+								if(clickCount > 1){
 									transform.position = new Vector3 (ex, ey, ez);
 								}
 						} else {
@@ -66,7 +66,7 @@ public class MoveTopPlate : MonoBehaviour {
 								y = 0;
 								z = 0;
 								// Snaps back to the start pose captured on the first click.
-								if(couter > 0){
+								if(clickCount > 0){
 									transform.position = new Vector3 (sx, sy, sz);
 								}
 						} else {
@@ -82,7 +82,7 @@ public class MoveTopPlate : MonoBehaviour {
 				}
 	}
 	private void OnMouseDown(){
-		couter++;
+		clickCount++;
 		if (isClick) {
 			isClick = false;		
 		}else{
@@ -99,12 +99,12 @@ public class MoveTopPlate : MonoBehaviour {
 		MoneyTransaction.writeMoney (isopened);
 		// The pose is captured at click time, before any movement, so the first click stores the
 		// closed pose and the second click stores the pose after the first opening.
-		if(couter == 1){
+		if(clickCount == 1){
 			sx =  transform.position.x;
 			sy = transform.position.y;
 			sz = transform.position.z;
 			
-		}else if(couter == 2){
+		}else if(clickCount == 2){
 			ex = transform.position.x;
 			ey = transform.position.y;
 			ez = transform.position.z;
