@@ -55,7 +55,7 @@ public class ElderoPopup : MonoBehaviour {
 		    // draw the window - centered horizontally
 		    if(isshowpop==true)
 			{
-				Rect rect=new Rect(160,70,170,pophigh);
+				Rect rect=new Rect(160,70,popwidth,pophigh);
 				rect = GUI.Window(0, rect,DoMyWindow, "Put Money");
 			}
 		    // restore matrix before returning

@@ -80,7 +80,7 @@ public class ElderoPopupCopy : MonoBehaviour {
 			{
 				// The height comes from pophigh, which DoMyWindow sets. A new height therefore
 				// shows one GUI pass after clickedObject changes.
-				Rect rect=new Rect(160,70,170,pophigh);
+				Rect rect=new Rect(160,70,popwidth,pophigh);
 				// Window id 0 is shared by every class that draws its window with id 0.
 				rect = GUI.Window(0, rect,DoMyWindow, "Put Money");
 			}

@@ -40,7 +40,7 @@ public class MainMenu : MonoBehaviour {
 		// draw the window - centered horizontally
 		if(isshowpop==true)
 		{
-			Rect rect=new Rect(160,70,170,pophigh);
+			Rect rect=new Rect(160,70,popwidth,pophigh);
 			rect = GUI.Window(0, rect,DoMyWindow, "<size=20>Menu</size>");
 		}
 		// restore matrix before returning
