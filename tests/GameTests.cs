@@ -4,9 +4,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of the game, on the board that the player builds.
+/// One test for each thing the game does, on the board that the player builds.
 /// </summary>
-public class JobTests
+public class GameTests
 {
 	static string Text()
 	{
