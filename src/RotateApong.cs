@@ -116,7 +116,7 @@ public class RotateApong : MonoBehaviour {
 				rotatSpeedZ = increaseXZ;
 			}
 			// isplayed keeps the fall sound to once per spin.
-			if((int)countDown < 10 && isplayed){
+			if(countDown < 10 && isplayed){
 				audio.PlayOneShot(apongFalldown);
 				Debug.Log(countDown);
 				isplayed = false;
